@@ -2,7 +2,7 @@ using jalbeLia.API.Contracts;
 using System.Collections.Generic;
 using System.Linq;
 using jalbeLia.Data;
-using System.Data.Entity;
+using Microsoft.EntityFrameworkCore;
 
 namespace jalbeLia.API.Repositories
 {

@@ -1,0 +1,8 @@
+namespace jalbeLia.Data
+{
+    public class GetEndorsementGraduationRequirements_Result
+    {
+        public int CourseId { get; set; }
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace jalbeLia.Data
+{
+    public class Grade
+    {
+        public int GradeId { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace jalbeLia.Data
+{
+    public class Prereq
+    {
+        public int PrereqId { get; set; }
+        public int CourseId { get; set; }
+    }
+}
