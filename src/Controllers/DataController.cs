@@ -6,10 +6,7 @@ using jalbeLia.Data;
 
 namespace jalbeLia.API.Controllers
 {
-    /// <summary>
-    /// One action for each IDataRepository member, routed as api/data/{action}. The context is
-    /// left open, so deferred results are still read when the response is written.
-    /// </summary>
+    // The context stays open, so deferred results are read when the response is written.
     public class DataController : ApiController
     {
         private IDataRepository repository = new DataRepository(new jalbeLiaTexasEntities());

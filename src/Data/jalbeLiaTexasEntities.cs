@@ -26,8 +26,7 @@ namespace jalbeLia.Data
             modelBuilder.Entity<SchoolCourse>().HasMany(x => x.ContentCategories).WithMany().UsingEntity("SchoolCourseContentCategories");
         }
 
-        // Each method below stands for one stored procedure, written as a PostgreSQL function in
-        // Schema.sql. The query is deferred: it runs on each enumeration.
+        // The stored procedures, as functions in Schema.sql; each query runs on each enumeration.
         public IQueryable<GetContentCourses_Result> GetContentCourses(int schoolId, int coreContentCategoryId)
         {
             return Database.SqlQuery<GetContentCourses_Result>($"SELECT * FROM \"GetContentCourses\"({schoolId}, {coreContentCategoryId})");
