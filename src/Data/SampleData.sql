@@ -29,7 +29,7 @@ INSERT INTO "SchoolCourseContentCategories" ("SchoolCourseId", "ContentCategorie
     (2, 1), (3, 1), (4, 2), (5, 2), (6, 3), (7, 3), (8, 3), (9, 4), (10, 4), (13, 1), (14, 3), (15, 1), (16, 1), (17, 3),
     (18, 3), (19, 2);
 -- Chemistry needs Biology, Geometry needs Algebra I, AP Calculus needs Geometry.
-INSERT INTO "Prereq" ("CourseId", "SchoolCourseId") VALUES (1, 2), (6, 7), (7, 8), (6, 18);
+INSERT INTO "Prereq" VALUES (1, 1, 2), (2, 6, 7), (3, 7, 8), (4, 6, 18);
 INSERT INTO "EndorsementOptionCourses" VALUES (1, 6), (1, 7), (1, 8), (2, 1), (2, 2), (2, 3), (3, 6), (4, 4), (4, 5), (6, 9), (6, 10);
 INSERT INTO "QuizQuestions" VALUES (1, 'Do you like puzzles?', 'puzzle.png'), (2, 'Do you like helping people?', 'help.png');
 INSERT INTO "QuizQuestionAnswer" VALUES (1, 'Number puzzles', 1, 1), (2, 'Word puzzles', 3, 1), (3, 'As a nurse', 4, 2), (4, 'In a shop', 2, 2);

@@ -77,10 +77,10 @@ namespace jalbeLia.API.Tests
         public void ScheduleWizardCourses()
         {
             var wizard = "GetCoursesForScheduleWizard?schoolId=1&coreContentCategoryId=3&grades=";
-            AssertNames("AP Calculus, Algebra I, Geometry", Get(wizard + "1,4&excludePrereqs=false&onlyAdvancedCourses=false"));
+            AssertNames("AP Calculus, Algebra I, Geometry", Get(wizard + "1,3&excludePrereqs=false&onlyAdvancedCourses=false"));
             AssertNames("Algebra I", Get(wizard + "1&excludePrereqs=false&onlyAdvancedCourses=false"));
-            AssertNames("Algebra I", Get(wizard + "1,4&excludePrereqs=true&onlyAdvancedCourses=false"));
-            AssertNames("AP Calculus", Get(wizard + "1,4&excludePrereqs=false&onlyAdvancedCourses=true"));
+            AssertNames("Algebra I", Get(wizard + "1,3&excludePrereqs=true&onlyAdvancedCourses=false"));
+            AssertNames("AP Calculus", Get(wizard + "1,3&excludePrereqs=false&onlyAdvancedCourses=true"));
             AssertNames("AP Physics C, Mechanics", Get("GetChildCourses?schoolId=1&parentCourseId=3&coreContentCategoryId=1"));
         }
 
