@@ -115,8 +115,11 @@ namespace jalbeLia.API.Tests
         [Fact]
         public void UserClicks()
         {
+            int clicks = Get("GetUserClicks").Count();
             Send("AddUserClick", "{\"SchoolId\":2,\"EndorsementId\":5,\"EndorsementOptionId\":6}");
-            Assert.Contains(Get("GetUserClicks"), c => (int?)c["SchoolId"] == 2 && (int?)c["EndorsementId"] == 5 && (int?)c["EndorsementOptionId"] == 6);
+            var after = Get("GetUserClicks");
+            Assert.Equal(clicks + 1, after.Count());
+            Assert.Contains(after, c => (int?)c["SchoolId"] == 2 && (int?)c["EndorsementId"] == 5 && (int?)c["EndorsementOptionId"] == 6);
         }
 
         [Fact]
