@@ -69,22 +69,21 @@ namespace jalbeLia.API.Repositories
             // First() throws InvalidOperationException when no school has this id, so an unknown
             // schoolId fails rather than returning an empty list. Only courses flagged as
             // graduation requirements are returned.
-            var MyResults = (from p in db.Schools.Where(x => x.SchoolId == schoolId).First().SchoolCourses
-                             where p.GraduationReq == true
-                             select new { 
-                                 SchoolCourseId = p.SchoolCourseId,
-                                 SchoolId = schoolId,
-                                 Name = p.Course.Name,
-                                 CourseId = p.Course.CourseId,
-                                 Grades = from g in p.Grades select new {GradeId = g.GradeId},
-                                 IsAdvanced = p.Course.IsAdvanced,
-                                 GraduationRequirement = p.GraduationReq,
-                                 Prereqs = p.Prereqs.Select(pre => new { CourseId = pre.CourseId, Name = courses.Where(c => c.CourseId == pre.CourseId).First().Name }),
-                                 CoreContentCategories =
-                                     from c in p.ContentCategories
-                                     select new { CoreContentCategoryId = c.CoreContentCategoryId, Name = c.Name }
-                             }).ToList();
-            return MyResults;
+            return (from p in db.Schools.Where(x => x.SchoolId == schoolId).First().SchoolCourses
+                    where p.GraduationReq == true
+                    select new { 
+                        SchoolCourseId = p.SchoolCourseId,
+                        SchoolId = schoolId,
+                        Name = p.Course.Name,
+                        CourseId = p.Course.CourseId,
+                        Grades = from g in p.Grades select new {GradeId = g.GradeId},
+                        IsAdvanced = p.Course.IsAdvanced,
+                        GraduationRequirement = p.GraduationReq,
+                        Prereqs = p.Prereqs.Select(pre => new { CourseId = pre.CourseId, Name = courses.Where(c => c.CourseId == pre.CourseId).First().Name }),
+                        CoreContentCategories =
+                            from c in p.ContentCategories
+                            select new { CoreContentCategoryId = c.CoreContentCategoryId, Name = c.Name }
+                    }).ToList();
         }
 
 
@@ -101,21 +100,20 @@ namespace jalbeLia.API.Repositories
         }
         public object GetInterestQuiz()
         {
-            var MyResults = (from q in db.QuizQuestions
-                             select new {
-                                 Question = q.Question,
-                                 Image = q.QuestionImage,
-                                 Answers = from a in q.QuizQuestionAnswers
-                                           select new {
-                                               Answer = a.Answer,
-                                               EndorsementId = a.EndorsementId,
-                                               EndorsementName = a.Endorsement.Name,
-                                               DnnInfoPageName = a.Endorsement.DnnInfoPageName,
-                                               IconImagePath = a.Endorsement.IconImagePath,
-                                               Description = a.Endorsement.Description
-                                           }
-                             }).ToList();
-            return MyResults;
+            return (from q in db.QuizQuestions
+                    select new {
+                        Question = q.Question,
+                        Image = q.QuestionImage,
+                        Answers = from a in q.QuizQuestionAnswers
+                                  select new {
+                                      Answer = a.Answer,
+                                      EndorsementId = a.EndorsementId,
+                                      EndorsementName = a.Endorsement.Name,
+                                      DnnInfoPageName = a.Endorsement.DnnInfoPageName,
+                                      IconImagePath = a.Endorsement.IconImagePath,
+                                      Description = a.Endorsement.Description
+                                  }
+                    }).ToList();
         }
 
 
@@ -174,8 +172,7 @@ namespace jalbeLia.API.Repositories
         public object GetGradRequirementsForWizard(int schoolId, UserClick click)
         {
             AddUserClick(click);
-            List<GetGradRequirementsForWizard_Result> results = db.GetGradRequirementsForWizard(schoolId).ToList();
-            return results;
+            return db.GetGradRequirementsForWizard(schoolId).ToList();
         }
 
 
@@ -256,13 +253,11 @@ namespace jalbeLia.API.Repositories
         {
             // Deferred like the other endorsement queries; the procedure runs when the result is
             // enumerated, ordered by Name from Z to A.
-            var courses = from p in db.GetEndorsementGraduationRequirements(3, districtId, 2) orderby p.Name descending select p;
-            return courses;
+            return from p in db.GetEndorsementGraduationRequirements(3, districtId, 2) orderby p.Name descending select p;
         }
         public object GetMultidisciplinaryRequiredCourses(int districtId)
         {
-            var courses = from p in db.GetEndorsementGraduationRequirements(5, districtId, 4) orderby p.Name descending select p;
-            return courses;
+            return from p in db.GetEndorsementGraduationRequirements(5, districtId, 4) orderby p.Name descending select p;
         }
     }
 }
