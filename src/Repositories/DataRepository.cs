@@ -53,12 +53,12 @@ namespace jalbeLia.API.Repositories
         /// </summary>
         public List<KeyValuePair<int, string>> GetCoreContentCategories(int schoolId)
         {
-            List<KeyValuePair<int, string>> myList = new List<KeyValuePair<int, string>>();
+            List<KeyValuePair<int, string>> categories = new List<KeyValuePair<int, string>>();
             foreach (CoreContentCategory ccc in db.CoreContentCategories.ToList())
             {
-                myList.Add(new KeyValuePair<int, string>(ccc.CoreContentCategoryId, ccc.Name));
+                categories.Add(new KeyValuePair<int, string>(ccc.CoreContentCategoryId, ccc.Name));
             }
-            return myList;
+            return categories;
         }
         public object GetInitialSchedule(int schoolId)
         {
